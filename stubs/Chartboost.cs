@@ -1,0 +1,19 @@
+// Stand-in for the Chartboost SDK for Unity: reaches no network, prints each call.
+using System;
+
+namespace ChartboostSDK;
+
+public enum CBLocation { Default }
+
+public static class Chartboost
+{
+    public static void cacheInterstitial(CBLocation location)
+    {
+        Console.WriteLine("Chartboost interstitial cached at " + location);
+    }
+
+    public static void showInterstitial(CBLocation location)
+    {
+        Console.WriteLine("Chartboost interstitial shown at " + location);
+    }
+}
