@@ -165,7 +165,7 @@ public class AdsHandler {
     {
         // Fetches obj again so the Java call still has a target if InitializeAds was never called.
         loadAndroidNative();
-        obj.Call("showLeadBoltInterstitial", new object[] { lcLbIntstl });
+        obj.Call("showLeadBoltInterstitial", lcLbIntstl);
     }
 
     //Load android native for making session for leadbolt 
